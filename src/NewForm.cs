@@ -202,7 +202,7 @@ namespace Recorder
             }
             if (ts.Minutes == 5 || ts.Minutes == 6)
             {
-                StopRecordClicked();
+                this.Invoke(new MethodInvoker(delegate () { btn_stop_Click(sender, e); }));
                 return;
             }
             if (this.InvokeRequired)

@@ -28,6 +28,23 @@ namespace Recorder.Tests
         }
 
         [Fact]
+        public void Five_minutes_stop_by_themselves_and_open_the_send_screen()
+        {
+            string log = Ui.Log(Ui.Line(400, "before.example"), Ui.Line(350, "before.example"));
+            using (var form = Ui.Open())
+            {
+                Ui.Click(form, "btn_start_Click");
+                Ui.Click(form, "b_start_Click");
+                File.AppendAllLines(log, new[] { Ui.Line(0, "new.example") });
+                Ui.Set(form, "startTime", System.DateTime.Now.AddMinutes(-5));
+                for (int i = 0; i < 15; i++) { System.Threading.Thread.Sleep(100); Application.DoEvents(); }
+
+                Assert.True(Ui.Shows(form, "panel4"));
+                Assert.Equal(new[] { "new.example" }, Ui.Recording(form).Select(Site));
+            }
+        }
+
+        [Fact]
         public void Recent_history_takes_the_minutes_chosen_in_the_dialog()
         {
             Ui.Log(Ui.Line(30 * 60, "old.example"), Ui.Line(12 * 60, "twelve.example"), Ui.Line(60, "last.example"));
