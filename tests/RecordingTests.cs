@@ -18,7 +18,7 @@ namespace Recorder.Tests
                 Assert.True(Ui.Shows(form, "panel2"));
 
                 File.AppendAllLines(log, new[] { Ui.Line(1, "one.example"), Ui.Line(0, "two.example") });
-                for (int i = 0; i < 15; i++) { System.Threading.Thread.Sleep(100); Application.DoEvents(); }
+                Ui.Pump(1500);
                 Assert.Equal("00:01", Ui.Get<Label>(form, "lbl_timer").Text);
 
                 Ui.Click(form, "btn_stop_Click");
@@ -37,7 +37,7 @@ namespace Recorder.Tests
                 Ui.Click(form, "b_start_Click");
                 File.AppendAllLines(log, new[] { Ui.Line(0, "new.example") });
                 Ui.Set(form, "startTime", System.DateTime.Now.AddMinutes(-5));
-                for (int i = 0; i < 15; i++) { System.Threading.Thread.Sleep(100); Application.DoEvents(); }
+                Ui.Pump(1500);
 
                 Assert.True(Ui.Shows(form, "panel4"));
                 Assert.Equal(new[] { "new.example" }, Ui.Recording(form).Select(Site));

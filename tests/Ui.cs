@@ -53,6 +53,16 @@ namespace Recorder.Tests
             Answering(() => Click(form, "b_chhose_Click"), dialog => ((Button)dialog.Controls["btn_ok"]).PerformClick());
         }
 
+        // Lets the window's timer run for so many milliseconds.
+        public static void Pump(int milliseconds)
+        {
+            for (int waited = 0; waited < milliseconds; waited += 100)
+            {
+                System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
+            }
+        }
+
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, Private).GetValue(owner);
