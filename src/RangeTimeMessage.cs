@@ -15,8 +15,8 @@ namespace Recorder
         private ComboBox cmb_range;
         private Button btn_ok;
 
-        // cancelable: offer a cancel button, which keeps the range as it was.
-        public RangeTimeMessage(string text, bool cancelable, Core _core)
+        // The dialog always asks for a choice; the flag is its caller's and is not used.
+        public RangeTimeMessage(string text, bool flag, Core _core)
             : base(240, 150)
         {
             core = _core;
@@ -27,18 +27,11 @@ namespace Recorder
             cmb_range = new ComboBox { Name = "cmb_range", DropDownStyle = ComboBoxStyle.DropDownList, Font = Design.GetRubikLightFont(10F), Location = new Point(50, 50), Size = new Size(140, 25) };
             cmb_range.Items.AddRange(ranges.Select(minutes => (object)(minutes + " דקות אחרונות")).ToArray());
             cmb_range.SelectedIndex = Math.Max(0, Array.IndexOf(ranges, core.time_range_of_recording));
-            btn_ok = new Button { Name = "btn_ok", Text = "אישור", Font = Design.GetRubikFont(11.25F), ForeColor = Color.White, BackgroundImage = Properties.Resources.btn, FlatStyle = FlatStyle.Flat, Location = new Point(cancelable ? 125 : 70, 95), Size = new Size(100, 36) };
+            btn_ok = new Button { Name = "btn_ok", Text = "אישור", Font = Design.GetRubikFont(11.25F), ForeColor = Color.White, BackgroundImage = Properties.Resources.btn, FlatStyle = FlatStyle.Flat, Location = new Point(70, 95), Size = new Size(100, 36) };
             btn_ok.FlatAppearance.BorderSize = 0;
             btn_ok.Click += new EventHandler(this.btn_ok_Click);
             this.Controls.AddRange(new Control[] { lbl_msg, cmb_range, btn_ok });
             this.AcceptButton = btn_ok;
-
-            if (cancelable)
-            {
-                Button btn_cancel = new Button { Name = "btn_cancel", Text = "ביטול", Font = Design.GetRubikFont(11.25F), DialogResult = DialogResult.Cancel, Location = new Point(15, 95), Size = new Size(100, 36) };
-                this.Controls.Add(btn_cancel);
-                this.CancelButton = btn_cancel;
-            }
         }
 
         private void btn_ok_Click(object sender, EventArgs e)
