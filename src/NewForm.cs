@@ -169,12 +169,10 @@ namespace Recorder
             }
             this.linesCount = File.ReadLines(Core.log_path).Count();
             
-            if (this.linesCount > 1) // if have some logs - so recording are started!
-            {
-                lbl_timer.Text = "00:00";
-                this.panel5.Visible = false;
-                panel2.Visible = true;
-            }
+            // recording are started, also on an empty log - the lines added after linesCount are recorded.
+            lbl_timer.Text = "00:00";
+            this.panel5.Visible = false;
+            panel2.Visible = true;
             
         }
 
@@ -310,12 +308,10 @@ namespace Recorder
                 }
                 this.linesCount = File.ReadLines(Core.log_path).Count();
 
-                if (this.linesCount > 1) // if have some logs - so recording are started!
-                {
-                    lbl_timer.Text = "00:00";
-                    this.panel4.Visible = false;
-                    panel2.Visible = true;
-                }
+                // recording are started, also on an empty log - the lines added after linesCount are recorded.
+                lbl_timer.Text = "00:00";
+                this.panel4.Visible = false;
+                panel2.Visible = true;
             }
         }
         

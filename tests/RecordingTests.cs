@@ -86,13 +86,15 @@ namespace Recorder.Tests
         }
 
         [Fact]
-        public void A_log_past_10_MB_is_emptied_before_recording()
+        public void A_log_past_10_MB_is_emptied_and_recording_starts_on_it()
         {
             string log = Ui.Log(new string('x', 10485761));
             using (var form = Ui.Open())
             {
+                Ui.Click(form, "btn_start_Click");
                 Ui.Click(form, "b_start_Click");
                 Assert.Equal(0, new FileInfo(log).Length);
+                Assert.True(Ui.Shows(form, "panel2"));
                 Ui.Click(form, "btn_stop_Click");
             }
         }
