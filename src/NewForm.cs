@@ -434,7 +434,7 @@ namespace Recorder
             StartRecording (sender,e);
         }
 
-        private void b_chhose_Click(object sender, EventArgs e)
+        private void b_choose_Click(object sender, EventArgs e)
         {
             #region Design
             RangeTimeMessage rg=new RangeTimeMessage("בחר טווח זמן:",false,core);
@@ -506,7 +506,7 @@ namespace Recorder
             this.panel5 = new System.Windows.Forms.Panel();
             this.label4 = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.b_chhose = new System.Windows.Forms.Panel();
+            this.b_choose = new System.Windows.Forms.Panel();
             this.label7 = new System.Windows.Forms.Label();
             this.b_start = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();
@@ -522,7 +522,7 @@ namespace Recorder
             this.panel3.SuspendLayout();
             this.panel5.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-            this.b_chhose.SuspendLayout();
+            this.b_choose.SuspendLayout();
             this.b_start.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -882,7 +882,7 @@ namespace Recorder
             // 
             this.panel5.Controls.Add(this.label4);
             this.panel5.Controls.Add(this.pictureBox1);
-            this.panel5.Controls.Add(this.b_chhose);
+            this.panel5.Controls.Add(this.b_choose);
             this.panel5.Controls.Add(this.b_start);
             this.panel5.Location = new System.Drawing.Point(0, 140);
             this.panel5.Name = "panel5";
@@ -913,16 +913,16 @@ namespace Recorder
             this.pictureBox1.TabStop = false;
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
             // 
-            // b_chhose
+            // b_choose
             // 
-            this.b_chhose.BackgroundImage = global::Recorder.Properties.Resources.btn;
-            this.b_chhose.Controls.Add(this.label7);
-            this.b_chhose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.b_chhose.Location = new System.Drawing.Point(103, 99);
-            this.b_chhose.Name = "b_chhose";
-            this.b_chhose.Size = new System.Drawing.Size(137, 48);
-            this.b_chhose.TabIndex = 25;
-            this.b_chhose.Click += new System.EventHandler(this.b_chhose_Click);
+            this.b_choose.BackgroundImage = global::Recorder.Properties.Resources.btn;
+            this.b_choose.Controls.Add(this.label7);
+            this.b_choose.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.b_choose.Location = new System.Drawing.Point(103, 99);
+            this.b_choose.Name = "b_choose";
+            this.b_choose.Size = new System.Drawing.Size(137, 48);
+            this.b_choose.TabIndex = 25;
+            this.b_choose.Click += new System.EventHandler(this.b_choose_Click);
             // 
             // label7
             // 
@@ -939,7 +939,7 @@ namespace Recorder
             this.label7.Text = "שלח הסטורית\r\nגלישה אחרונה  ";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label7.UseCompatibleTextRendering = true;
-            this.label7.Click += new System.EventHandler(this.b_chhose_Click);
+            this.label7.Click += new System.EventHandler(this.b_choose_Click);
             // 
             // b_start
             // 
@@ -1002,8 +1002,8 @@ namespace Recorder
             this.panel5.ResumeLayout(false);
             this.panel5.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
-            this.b_chhose.ResumeLayout(false);
-            this.b_chhose.PerformLayout();
+            this.b_choose.ResumeLayout(false);
+            this.b_choose.PerformLayout();
             this.b_start.ResumeLayout(false);
             this.b_start.PerformLayout();
             this.ResumeLayout(false);
@@ -1043,7 +1043,7 @@ namespace Recorder
         private System.Windows.Forms.ToolTip tooltip;
         private System.Windows.Forms.LinkLabel linkLabel1;
         private System.Windows.Forms.Panel panel5;
-        private System.Windows.Forms.Panel b_chhose;
+        private System.Windows.Forms.Panel b_choose;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Panel b_start;
         private System.Windows.Forms.Label label3;

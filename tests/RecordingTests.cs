@@ -51,7 +51,7 @@ namespace Recorder.Tests
             using (var form = Ui.Open())
             {
                 Ui.Click(form, "btn_start_Click");
-                Ui.Answering(() => Ui.Click(form, "b_chhose_Click"), dialog =>
+                Ui.Answering(() => Ui.Click(form, "b_choose_Click"), dialog =>
                 {
                     ((ComboBox)dialog.Controls["cmb_range"]).SelectedItem = "15 דקות אחרונות";
                     ((Button)dialog.Controls["btn_ok"]).PerformClick();

@@ -50,7 +50,7 @@ namespace Recorder.Tests
         public static void ToSendScreen(NewForm form)
         {
             Click(form, "btn_start_Click");
-            Answering(() => Click(form, "b_chhose_Click"), dialog => ((Button)dialog.Controls["btn_ok"]).PerformClick());
+            Answering(() => Click(form, "b_choose_Click"), dialog => ((Button)dialog.Controls["btn_ok"]).PerformClick());
         }
 
         // Lets the window's timer run for so many milliseconds.
