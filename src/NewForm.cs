@@ -244,7 +244,7 @@ namespace Recorder
         }
 
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btn_close_Click(object sender, EventArgs e)
         {
             // Close application.
             Application.Exit();
@@ -872,7 +872,7 @@ namespace Recorder
             this.btn_close.TabIndex = 8;
             this.btn_close.Text = "X";
             this.btn_close.UseVisualStyleBackColor = false;
-            this.btn_close.Click += new System.EventHandler(this.button2_Click);
+            this.btn_close.Click += new System.EventHandler(this.btn_close_Click);
             // 
             // tooltip
             // 
