@@ -335,7 +335,7 @@ namespace Recorder
             string u_phone = txt_phone.Text == default_phone_txt ? "" : txt_phone.Text;
             if (core.validationBeforeSend(u_name, u_mail, u_phone, txt_comment.Text,out error))
             {
-                invoke(true);
+                ShowWaitMessage(true);
                 core.SendLog(txt_comment.Text);
 
                 panel4.Visible = false;
@@ -350,7 +350,7 @@ namespace Recorder
                 panel5.Visible = true;
                 send_panel.Cursor = this.sendall_panel.Cursor = Cursors.Hand;
             }
-            invoke(false);
+            ShowWaitMessage(false);
             
         }
 
@@ -358,7 +358,7 @@ namespace Recorder
         /// "THIS FUNC IS TO SET STATUS OF MASSAGE FOR,THIS IS GOOD TO SHOW MASSAGE IF 
         /// DATA ARE LOADING!THIS LET SET THS STATUS
         /// </summary>
-        private void invoke(bool status)
+        private void ShowWaitMessage(bool status)
         {
             if (this.InvokeRequired)
             {
@@ -398,7 +398,7 @@ namespace Recorder
             string u_phone = txt_phone.Text == default_phone_txt ? "" : txt_phone.Text;
             if (core.validationBeforeSend(u_name, u_mail, u_phone, txt_comment.Text, out error))
             {
-                invoke(true);
+                ShowWaitMessage(true);
                 core.SendLog(txt_comment.Text);
 
                 panel4.Visible = false;
@@ -413,7 +413,7 @@ namespace Recorder
                 panel5.Visible = true;
                 send_panel.Cursor = this.sendall_panel.Cursor = Cursors.Hand;
             }
-            invoke(false);
+            ShowWaitMessage(false);
         }
 
         private void btn_minimize_Click(object sender, EventArgs e)
