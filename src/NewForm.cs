@@ -219,7 +219,7 @@ namespace Recorder
         }
 
         // Event for user click on Stop - else its stopped automaticlly after 5 Minutes.
-        private void StopRecordClicked() // LET'S GET THE FILE
+        private void StopRecording() // LET'S GET THE FILE
         {
             
             if (this.t != null)
@@ -240,7 +240,7 @@ namespace Recorder
             panel4.Visible=true;
             this.txt_comment.Select();
 
-            StopRecordClicked();
+            StopRecording();
         }
 
 
