@@ -101,36 +101,37 @@ namespace Recorder
 
         public void initFont()
         {
-            foreach (var item in this.Controls)
+            foreach (Control item in this.Controls)
             {
                 if (item.GetType() == typeof(Panel))
                 {
-                    foreach (var _item in (item as Panel).Controls)
+                    foreach (Control _item in item.Controls)
                     {
                         if (_item.GetType() == typeof(Panel))
                         {
-                            foreach (var __item in (_item as Panel).Controls)
+                            foreach (Control __item in _item.Controls)
                             {
-                                (__item as Control).Font = Design.GetRubikFont((__item as Control).Font.Size);
+                                __item.Font = Design.GetRubikFont(__item.Font.Size);
                             }
                         }
                         else
                         {
-                            if ((_item as Control).Name == "lbl_msg" || (_item as Control).Name == "btn_ok")
+                            if (_item.Name == "lbl_msg" || _item.Name == "btn_ok")
                             {
-                                (_item as Control).Font = Design.GetRubikFont((_item as Control).Font.Size);
+                                _item.Font = Design.GetRubikFont(_item.Font.Size);
                             }
                             else
                             {
-                                (_item as Control).Font = Design.GetRubikLightFont((_item as Control).Font.Size);
+                                _item.Font = Design.GetRubikLightFont(_item.Font.Size);
                             }
                         }
                     }
                 }
                 else
                 {
-                    (item as Control).Font = Design.GetRubikFont((item as Control).Font.Size);
-                } (item as Control).MouseDown += new MouseEventHandler(this.RoundForm_MouseDown);
+                    item.Font = Design.GetRubikFont(item.Font.Size);
+                }
+                item.MouseDown += new MouseEventHandler(this.RoundForm_MouseDown);
             }
             txt_comment.Font = Design.GetRubikFont(txt_comment.Font.Size);
         }
