@@ -101,37 +101,37 @@ namespace Recorder
 
         public void initFont()
         {
-            foreach (Control item in this.Controls)
+            foreach (Control control in this.Controls)
             {
-                if (item.GetType() == typeof(Panel))
+                if (control.GetType() == typeof(Panel))
                 {
-                    foreach (Control _item in item.Controls)
+                    foreach (Control child in control.Controls)
                     {
-                        if (_item.GetType() == typeof(Panel))
+                        if (child.GetType() == typeof(Panel))
                         {
-                            foreach (Control __item in _item.Controls)
+                            foreach (Control grandchild in child.Controls)
                             {
-                                __item.Font = Design.GetRubikFont(__item.Font.Size);
+                                grandchild.Font = Design.GetRubikFont(grandchild.Font.Size);
                             }
                         }
                         else
                         {
-                            if (_item.Name == "lbl_msg" || _item.Name == "btn_ok")
+                            if (child.Name == "lbl_msg" || child.Name == "btn_ok")
                             {
-                                _item.Font = Design.GetRubikFont(_item.Font.Size);
+                                child.Font = Design.GetRubikFont(child.Font.Size);
                             }
                             else
                             {
-                                _item.Font = Design.GetRubikLightFont(_item.Font.Size);
+                                child.Font = Design.GetRubikLightFont(child.Font.Size);
                             }
                         }
                     }
                 }
                 else
                 {
-                    item.Font = Design.GetRubikFont(item.Font.Size);
+                    control.Font = Design.GetRubikFont(control.Font.Size);
                 }
-                item.MouseDown += new MouseEventHandler(this.RoundForm_MouseDown);
+                control.MouseDown += new MouseEventHandler(this.RoundForm_MouseDown);
             }
             txt_comment.Font = Design.GetRubikFont(txt_comment.Font.Size);
         }
