@@ -78,11 +78,11 @@ namespace Recorder
         //remove default text from control.
         public void RemoveText(Object sender, EventArgs e,string default_text)
         {
-            var _s = sender as Control;
-            if (_s.Text == default_text)
+            var control = sender as Control;
+            if (control.Text == default_text)
             {
-                _s.Text = "";
-                _s.ForeColor = System.Drawing.Color.Black;
+                control.Text = "";
+                control.ForeColor = System.Drawing.Color.Black;
             }
         }
 
@@ -91,11 +91,11 @@ namespace Recorder
         /// </summary>
         public void AddText(Object sender, EventArgs e, string default_text)
         {
-            var _s = sender as Control;
-            if (string.IsNullOrWhiteSpace(_s.Text))
+            var control = sender as Control;
+            if (string.IsNullOrWhiteSpace(control.Text))
             {
-                _s.Text = default_text;
-                _s.ForeColor = System.Drawing.Color.Gray;
+                control.Text = default_text;
+                control.ForeColor = System.Drawing.Color.Gray;
             }
         }
 
